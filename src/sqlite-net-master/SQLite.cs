@@ -1,0 +1,34 @@
+using System;
+using System.Linq.Expressions;
+
+#pragma warning disable 1591 // XML docs
+
+namespace SQLite
+{
+	[Flags]
+	public enum SQLiteOpenFlags
+	{
+		ReadOnly = 1, 
+		ReadWrite = 2, 
+		Create = 4, 
+		NoMutex = 0x8000, 
+		FullMutex = 0x10000, 
+		SharedCache = 0x20000, 
+		PrivateCache = 0x40000, 
+		ProtectionComplete = 0x00100000, 
+		ProtectionCompleteUnlessOpen = 0x00200000, 
+		ProtectionCompleteUntilFirstUserAuthentication = 0x00300000, 
+		ProtectionNone = 0x00400000
+	}
+	
+	[Flags]
+	public enum CreateFlags
+	{
+		None, 
+		ImplicitPK = 1,
+		ImplicitIndex = 2,
+		AllImplicit = 3,   // do both above
+		
+		AutoIncPK = 4
+	}
+}
