@@ -146,7 +146,7 @@ namespace XNJCommuter.Droid
                     }
                 };
 
-                List<DepartData> departureData = await clsCommute.populateDepartTimeList(departResponse);
+                DepartData departureData = await clsCommute.populateDepartTimeList(departResponse);
                 List<string> allTime = clsCommute.ReturnDepartureData(departureData, "STATIONTIME", stnDirection);
                 int i = 0;
                 foreach (string listdepart in allTime)

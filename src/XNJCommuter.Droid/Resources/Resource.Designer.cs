@@ -226,11 +226,20 @@ namespace XNJCommuter.Droid {
 			// aapt resource value: 2130837504
 			public const int alert = 2130837504;
 			
+			// aapt resource value: 2130837544
+			public const int AlertIcon = 2130837544;
+			
+			// aapt resource value: 2130837545
+			public const int androidwearicon = 2130837545;
+			
 			// aapt resource value: 2130837505
 			public const int ArrowBack = 2130837505;
 			
 			// aapt resource value: 2130837506
 			public const int ArrowDown = 2130837506;
+			
+			// aapt resource value: 2130837546
+			public const int border = 2130837546;
 			
 			// aapt resource value: 2130837507
 			public const int circle = 2130837507;
@@ -353,6 +362,21 @@ namespace XNJCommuter.Droid {
 		
 		public class Id {
 			
+			// aapt resource value: 2131296318
+			public const int AlertsListResults = 2131296318;
+			
+			// aapt resource value: 2131296312
+			public const int EndStationsView = 2131296312;
+			
+			// aapt resource value: 2131296307
+			public const int ImgBackbutton = 2131296307;
+			
+			// aapt resource value: 2131296311
+			public const int ImgShowEndStation = 2131296311;
+			
+			// aapt resource value: 2131296309
+			public const int ListEndStations = 2131296309;
+			
 			// aapt resource value: 2131296274
 			public const int LstAlerts = 2131296274;
 			
@@ -365,6 +389,9 @@ namespace XNJCommuter.Droid {
 			// aapt resource value: 2131296280
 			public const int Text2 = 2131296280;
 			
+			// aapt resource value: 2131296308
+			public const int TextViewBack = 2131296308;
+			
 			// aapt resource value: 2131296257
 			public const int adjust_height = 2131296257;
 			
@@ -374,8 +401,14 @@ namespace XNJCommuter.Droid {
 			// aapt resource value: 2131296263
 			public const int auto = 2131296263;
 			
+			// aapt resource value: 2131296306
+			public const int btnAlert = 2131296306;
+			
 			// aapt resource value: 2131296303
 			public const int btnCancelWearApp = 2131296303;
+			
+			// aapt resource value: 2131296317
+			public const int btnDownload = 2131296317;
 			
 			// aapt resource value: 2131296298
 			public const int btnFlipStation = 2131296298;
@@ -395,8 +428,17 @@ namespace XNJCommuter.Droid {
 			// aapt resource value: 2131296271
 			public const int btnSchedule = 2131296271;
 			
+			// aapt resource value: 2131296314
+			public const int btnShowDepartTime = 2131296314;
+			
+			// aapt resource value: 2131296304
+			public const int btnShowSchedSub = 2131296304;
+			
 			// aapt resource value: 2131296297
 			public const int btnTo = 2131296297;
+			
+			// aapt resource value: 2131296305
+			public const int btnswap = 2131296305;
 			
 			// aapt resource value: 2131296282
 			public const int circledImgBack = 2131296282;
@@ -427,6 +469,9 @@ namespace XNJCommuter.Droid {
 			
 			// aapt resource value: 2131296256
 			public const int item_touch_helper_previous_elevation = 2131296256;
+			
+			// aapt resource value: 2131296316
+			public const int ivImage = 2131296316;
 			
 			// aapt resource value: 2131296291
 			public const int layoutDepartTimes = 2131296291;
@@ -476,6 +521,12 @@ namespace XNJCommuter.Droid {
 			// aapt resource value: 2131296261
 			public const int standard = 2131296261;
 			
+			// aapt resource value: 2131296315
+			public const int textView1 = 2131296315;
+			
+			// aapt resource value: 2131296313
+			public const int txtAbout = 2131296313;
+			
 			// aapt resource value: 2131296283
 			public const int txtBack = 2131296283;
 			
@@ -490,6 +541,9 @@ namespace XNJCommuter.Droid {
 			
 			// aapt resource value: 2131296269
 			public const int txtHeader1 = 2131296269;
+			
+			// aapt resource value: 2131296310
+			public const int txtShowEndStation = 2131296310;
 			
 			// aapt resource value: 2131296299
 			public const int wbSched = 2131296299;
@@ -520,11 +574,20 @@ namespace XNJCommuter.Droid {
 		
 		public class Layout {
 			
+			// aapt resource value: 2130903052
+			public const int AboutActivity = 2130903052;
+			
 			// aapt resource value: 2130903040
 			public const int AboutRating = 2130903040;
 			
 			// aapt resource value: 2130903041
 			public const int alerts = 2130903041;
+			
+			// aapt resource value: 2130903053
+			public const int AlertsActivity = 2130903053;
+			
+			// aapt resource value: 2130903054
+			public const int AlertsAdapterActivity = 2130903054;
 			
 			// aapt resource value: 2130903042
 			public const int alphaSelector = 2130903042;
@@ -532,8 +595,14 @@ namespace XNJCommuter.Droid {
 			// aapt resource value: 2130903043
 			public const int customAlertsList = 2130903043;
 			
+			// aapt resource value: 2130903049
+			public const int DepartureList = 2130903049;
+			
 			// aapt resource value: 2130903044
 			public const int DisplayDepartures = 2130903044;
+			
+			// aapt resource value: 2130903050
+			public const int LiveDepartUI = 2130903050;
 			
 			// aapt resource value: 2130903045
 			public const int LiveDeparture = 2130903045;
@@ -546,6 +615,9 @@ namespace XNJCommuter.Droid {
 			
 			// aapt resource value: 2130903048
 			public const int WearAppAdvt = 2130903048;
+			
+			// aapt resource value: 2130903051
+			public const int WearDialogLayout = 2130903051;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -647,6 +719,9 @@ namespace XNJCommuter.Droid {
 			// aapt resource value: 2131034136
 			public const int decline = 2131034136;
 			
+			// aapt resource value: 2131034149
+			public const int destinationstation = 2131034149;
+			
 			// aapt resource value: 2131034144
 			public const int fontFamily = 2131034144;
 			
@@ -658,6 +733,12 @@ namespace XNJCommuter.Droid {
 			
 			// aapt resource value: 2131034143
 			public const int lstStations = 2131034143;
+			
+			// aapt resource value: 2131034150
+			public const int onebutton = 2131034150;
+			
+			// aapt resource value: 2131034148
+			public const int originstation = 2131034148;
 			
 			// aapt resource value: 2131034137
 			public const int store_picture_message = 2131034137;
