@@ -250,7 +250,7 @@ namespace XNJCommuter
 			{
 				var stnJSON ="";
 
-				var storageAccount = CloudStorageAccount.Parse("DefaultEndpointsProtocol=https;AccountName=<storage-account-name>;AccountKey=<storage-account-key>");
+				var storageAccount = CloudStorageAccount.Parse(Environment.GetEnvironmentVariable("AZURE_STORAGE_CONNECTION_STRING") ?? "DefaultEndpointsProtocol=https;AccountName=<storage-account-name>;AccountKey=<storage-account-key>");
 
 				// Create a table client for interacting with the table service
 				CloudTableClient tableClient = storageAccount.CreateCloudTableClient();
@@ -355,7 +355,7 @@ namespace XNJCommuter
 			try
 			{
 
-				var storageAccount = CloudStorageAccount.Parse("DefaultEndpointsProtocol=https;AccountName=<storage-account-name>;AccountKey=<storage-account-key>");
+				var storageAccount = CloudStorageAccount.Parse(Environment.GetEnvironmentVariable("AZURE_STORAGE_CONNECTION_STRING") ?? "DefaultEndpointsProtocol=https;AccountName=<storage-account-name>;AccountKey=<storage-account-key>");
 
 				// Create a table client for interacting with the table service
 				CloudTableClient tableClient = storageAccount.CreateCloudTableClient();
