@@ -16,7 +16,7 @@ for (int i = 0; i + 1 < args.Length; i += 2)
     if (args[i] == "--installed") Host.Installed.Add(args[i + 1]);
     else if (args[i] == "--data") data = args[i + 1];
 }
-Directory.CreateDirectory(data);
+Directory.CreateDirectory(Path.Combine(data, "Documents")); // the app's files folder, SpecialFolder.Personal
 Environment.SetEnvironmentVariable("HOME", Path.GetFullPath(data));
 
 Host.Launch(typeof(XNJCommuter.Droid.Resource).Assembly);

@@ -1,0 +1,7 @@
+#!/usr/bin/env bash
+# Builds the app, the stand-ins and the tests, starts the services with the tests' data, and runs the tests.
+set -e
+cd "$(dirname "$0")"
+NJTRANSIT_PORT=8643
+source stubs/services.sh tests/XNJCommuter.Tests/data
+dotnet test tests/XNJCommuter.Tests -nologo
