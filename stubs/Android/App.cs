@@ -126,9 +126,8 @@ namespace Android.App
 
     public class PendingIntent
     {
-        public Intent Intent { get; private set; }
         public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) =>
-            new PendingIntent { Intent = intent };
+            new PendingIntent();
     }
 
     public class AlarmManager
