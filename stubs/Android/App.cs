@@ -28,14 +28,11 @@ namespace Android.App
 
     public class Activity : Context
     {
-        ActionBar actionBar;
-        View content;
-
         public Intent Intent { get; set; }
         public string Title { get; set; }
         public AlertDialog Dialog { get; internal set; }
-        public View Content => content;
-        public ActionBar ActionBar => actionBar ??= new ActionBar();
+        public View Content { get; private set; }
+        public ActionBar ActionBar { get; } = new ActionBar();
         public Application Application => Host.Application;
         public LayoutInflater LayoutInflater => new LayoutInflater(this);
         internal bool NoHistory => GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true;
@@ -48,9 +45,9 @@ namespace Android.App
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
 
-        public void SetContentView(int layoutResID) => content = Host.Inflate(layoutResID, this);
+        public void SetContentView(int layoutResID) => Content = Host.Inflate(layoutResID, this);
 
-        public T FindViewById<T>(int id) where T : View => content?.FindViewById<T>(id);
+        public T FindViewById<T>(int id) where T : View => Content?.FindViewById<T>(id);
 
         public void Finish() => Host.BackStack.Remove(this);
 
