@@ -3,6 +3,7 @@
 # exports the settings that point the app at them, and stops what it started when the shell exits.
 root=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
 mkdir -p "$root/.run"
+dotnet build "$root/stubs/njtransit" -nologo -v q > "$root/.run/njtransit-build.log" || { cat "$root/.run/njtransit-build.log"; exit 1; }
 export AZURE_STORAGE_CONNECTION_STRING=UseDevelopmentStorage=true
 export http_proxy=http://127.0.0.1:${NJTRANSIT_PORT:=8642} no_proxy=127.0.0.1,localhost
 started=()
@@ -19,7 +20,6 @@ if ! port_open 10002; then
   started+=($!)
   wait_port 10002
 fi
-dotnet build "$root/stubs/njtransit" -nologo -v q > "$root/.run/njtransit-build.log" || { cat "$root/.run/njtransit-build.log"; exit 1; }
 dotnet "$root/stubs/njtransit/bin/Debug/net10.0/njtransit.dll" "$1" "$NJTRANSIT_PORT" > "$root/.run/njtransit.log" 2>&1 &
 started+=($!)
 wait_port "$NJTRANSIT_PORT"
