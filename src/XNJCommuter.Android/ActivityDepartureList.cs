@@ -253,7 +253,9 @@ namespace XNJCommuter.Droid
                     Space space =new Space(this);
                     space.SetMinimumHeight(80);
                     space.SetPadding(0, 5, 0, 5);
-                    if (TimeSpan.ParseExact(currentTime2, "g", CultureInfo.CurrentCulture) > TimeSpan.ParseExact(checkTime, "g", CultureInfo.CurrentCulture))
+                    //Train times have no AM/PM: a train up to 6 hours before now on the 12-hour clock has left
+                    TimeSpan sinceTrain = TimeSpan.ParseExact(currentTime2, "g", CultureInfo.CurrentCulture) - TimeSpan.ParseExact(checkTime, "g", CultureInfo.CurrentCulture);
+                    if (sinceTrain > TimeSpan.Zero && sinceTrain < TimeSpan.FromHours(6) || sinceTrain < TimeSpan.FromHours(-6))
                     {
                         textview3.Text = "";
                         textview1.SetTextColor(Color.ParseColor("#666666"));
@@ -297,11 +299,11 @@ namespace XNJCommuter.Droid
         }
         public void Remind(DateTime dateTime, string title, string message)
         {
-            Intent intent = new Intent(this, typeof(AlarmClock));
+            Intent intent = new Intent(AlarmClock.ActionSetAlarm);
             intent.PutExtra("message", message);
             intent.PutExtra("title", title);
-            intent.PutExtra(AlarmClock.ExtraHour, 15);
-            intent.PutExtra(AlarmClock.ExtraMinutes, 50);
+            intent.PutExtra(AlarmClock.ExtraHour, dateTime.Hour);
+            intent.PutExtra(AlarmClock.ExtraMinutes, dateTime.Minute);
 
             AlarmManager alarmManager = (AlarmManager)GetSystemService(Context.AlarmService);
             PendingIntent pendingIntent = PendingIntent.GetBroadcast(this, 0, intent, PendingIntentFlags.UpdateCurrent);

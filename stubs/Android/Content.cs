@@ -40,10 +40,11 @@ namespace Android.Content
         readonly Dictionary<string, object> extras = new Dictionary<string, object>();
 
         public Intent(Context packageContext, Type type) { Component = type; }
-        internal Intent(string package) { Package = package; }
+        public Intent(string action) { Action = action; }
 
         public Type Component { get; }
-        public string Package { get; }
+        public string Action { get; }
+        public string Package { get; internal set; }
         public ActivityFlags Flags { get; private set; }
 
         public Intent PutExtra(string name, string value) { extras[name] = value; return this; }
@@ -105,7 +106,7 @@ namespace Android.Content.PM
             Host.Installed.Contains(packageName) ? packageName : throw new NameNotFoundException(packageName);
 
         public Intent GetLaunchIntentForPackage(string packageName) =>
-            Host.Installed.Contains(packageName) ? new Intent(packageName) : null;
+            Host.Installed.Contains(packageName) ? new Intent("android.intent.action.MAIN") { Package = packageName } : null;
 
         public IList<Intent> QueryIntentActivities(Intent intent, PackageInfoFlags flags) =>
             intent.Package != null && Host.Installed.Contains(intent.Package) ? new[] { intent } : new Intent[0];
@@ -143,6 +144,7 @@ namespace Android.Provider
 
     public class AlarmClock
     {
+        public const string ActionSetAlarm = "android.intent.action.SET_ALARM";
         public const string ExtraHour = "android.intent.extra.alarm.HOUR";
         public const string ExtraMinutes = "android.intent.extra.alarm.MINUTES";
     }

@@ -66,7 +66,7 @@ namespace Android.App
         {
             if (intent.Component == null)
             {
-                Launched.Add(intent.Package);
+                Launched.Add(intent.Package ?? intent.Action);
                 return;
             }
             loop.Post(_ =>

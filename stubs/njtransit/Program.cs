@@ -1,7 +1,7 @@
 // Stand-in for NJ Transit's servers, given a data folder DATA and a port (default 8642):
 // the web job creates the tables njtransit and njuserprefs in the storage account of AZURE_STORAGE_CONNECTION_STRING
 // and stores each DATA/departures/CODE.json as PartitionKey CODE, RowKey "0", stnJSON = the file's text;
-// the website, on 127.0.0.1 and reached as the app's http_proxy, serves the files under DATA by URL path, whatever the host.
+// the website, on 127.0.0.1 and reached as the app's http_proxy, serves the files under DATA by URL path, whatever the host or method.
 using System;
 using System.IO;
 using Microsoft.AspNetCore.Builder;
@@ -25,5 +25,6 @@ foreach (var file in Directory.Exists(departures) ? Directory.GetFiles(departure
 }
 
 var app = WebApplication.Create();
+app.Use((context, next) => { context.Request.Method = "GET"; return next(); }); // a page answers a postback as it answers a GET
 app.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(data), ServeUnknownFileTypes = true });
 app.Run("http://127.0.0.1:" + port);

@@ -22,6 +22,17 @@ namespace XNJCommuter.Tests
 
             Assert.Equal(new[] { "12/10/2026 8:05 AM", "12/09/2026 7:15 AM" }, alerts.Select(a => a.Title));
             Assert.Equal("NEC trains are subject to 15 minute delays.", alerts[1].Description);
+            Assert.Equal(new[] { "12/10/2026 9:00 AM", "12/10/2026 8:05 AM", "12/09/2026 7:15 AM" }, (await new ClassSchedule().GetAlertRSS()).Select(a => a.Title));
+        }
+
+        [Fact]
+        public void WebPagesAreFetchedByGetAndByPost()
+        {
+            var schedule = new ClassSchedule();
+            var url = "http://www.njtransit.com/rss/RailAdvisories_feed.xml";
+
+            Assert.Contains("NJCL train 3215 is cancelled.", schedule.GetWebPageHTML(url));
+            Assert.Contains("NJCL train 3215 is cancelled.", schedule.PostWebPageHTML(url));
         }
     }
 }

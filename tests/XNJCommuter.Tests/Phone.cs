@@ -28,11 +28,21 @@ namespace XNJCommuter.Tests
 
         public static string NewDataFolder() => Directory.CreateTempSubdirectory("device").FullName;
 
+        static CloudTable Table(string name) =>
+            CloudStorageAccount.Parse(Environment.GetEnvironmentVariable("AZURE_STORAGE_CONNECTION_STRING")).CreateCloudTableClient().GetTableReference(name);
+
+        // Stores a station's departures in the Azure table "njtransit", as NJ Transit's web job does.
+        public static void Departures(string code, string json)
+        {
+            var entity = new DynamicTableEntity(code, "0");
+            entity.Properties["stnJSON"] = new EntityProperty(json);
+            Table("njtransit").ExecuteAsync(TableOperation.InsertOrReplace(entity)).Wait();
+        }
+
         // Waits for the app's log entity in the Azure table "njuserprefs" with that RowKey and value.
         public static bool Logged(string rowKey, string value)
         {
-            var table = CloudStorageAccount.Parse(Environment.GetEnvironmentVariable("AZURE_STORAGE_CONNECTION_STRING"))
-                .CreateCloudTableClient().GetTableReference("njuserprefs");
+            var table = Table("njuserprefs");
             var query = new TableQuery<DynamicTableEntity>().Where(TableQuery.CombineFilters(
                 TableQuery.GenerateFilterCondition("RowKey", QueryComparisons.Equal, rowKey), TableOperators.And,
                 TableQuery.GenerateFilterCondition("NJCommuterValue", QueryComparisons.Equal, value)));

@@ -61,7 +61,7 @@ namespace XNJCommuter
 		public string GetWebPageHTML(string WebPageURL)
 		{
 			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(WebPageURL);
-			request.Host = WebPageURL;
+			request.Host = request.RequestUri.Authority;
 			request.Method = "GET";
 			WebResponse response = request.GetResponse();
 
@@ -97,7 +97,7 @@ namespace XNJCommuter
 			request.ContentType = "text/html";
 			request.Method = "POST";
 			request.Timeout = 60000;
-			request.ContentLength = 20016;
+			request.ContentLength = 0;
 
             // Get the request stream.
 			Stream dataStream = request.GetRequestStream();
@@ -174,15 +174,12 @@ namespace XNJCommuter
 
 					if (item.Description.Contains("Printable Timetables") == false)
 					{
-						if (filterServiceOnly == 'Y')
+						if (filterServiceOnly != 'Y' || item.GUID.Contains("rel=Rail&selLine"))
 						{
-							if (item.GUID.Contains("rel=Rail&selLine"))
-							{
-								alertItem.Title = item.Title;
-								alertItem.Description = item.Description;
-								AlertList.Add(alertItem);
-								alertItem = null;
-							}
+							alertItem.Title = item.Title;
+							alertItem.Description = item.Description;
+							AlertList.Add(alertItem);
+							alertItem = null;
 						}
 					}
 				}

@@ -287,8 +287,8 @@ namespace XNJCommuter
 		{
 			try
 			{
-				String usrName = "<deployment-user>";
-				String pwd = "<deployment-password>";
+				String usrName = Environment.GetEnvironmentVariable("AZURE_WEBJOB_USER");
+				String pwd = Environment.GetEnvironmentVariable("AZURE_WEBJOB_PASSWORD");
 				String job = "NJAlertsFetchJob";
 
 				//base64encode the username and password
@@ -361,11 +361,11 @@ namespace XNJCommuter
 				CloudTableClient tableClient = storageAccount.CreateCloudTableClient();
 				CloudTable table = tableClient.GetTableReference("njuserprefs");
 
-				table.CreateIfNotExistsAsync();
+				await table.CreateIfNotExistsAsync();
 
 
 				// create new user entry
-				table.ExecuteAsync(TableOperation.Insert(userEntity));
+				await table.ExecuteAsync(TableOperation.Insert(userEntity));
 
 
 			}

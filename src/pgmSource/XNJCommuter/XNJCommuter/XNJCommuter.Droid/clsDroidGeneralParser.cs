@@ -23,7 +23,7 @@ namespace XNJCommuter.Droid
 			try
 			{
 
-				String clientURI = "http://dv.njtransit.com/mobile/tid-mobile.aspx?sid=CH";
+				String clientURI = clsSchedule.getLiveDepartureURI(stnLiveDepartCode);
 				var WebPageClient = clsSchedule.GetWebClientHTML(clientURI);
 
 				return clsSchedule.PostWebPageHTML(clientURI).ToString();
