@@ -93,8 +93,7 @@ namespace XNJCommuter.Droid
 
             try
             {
-                var currentTime = DateTime.Now.TimeOfDay;
-                string currentTime2 = DateTime.Now.ToString("hh:mm");
+                string currentTime = DateTime.Now.ToString("hh:mm");
 
                 TextView txtShowEndStation = FindViewById<TextView>(Resource.Id.txtShowEndStation);
                 ImageView ImgShowEndStation = FindViewById<ImageView>(Resource.Id.ImgShowEndStation);
@@ -153,124 +152,122 @@ namespace XNJCommuter.Droid
                 {
 
                     string justTime = listdepart.Split('|')[0];
-                    string endTime = listdepart.Split('|')[1];
+                    string departStatus = listdepart.Split('|')[1];
                     string TrainNum = "Train " + listdepart.Split('|')[2] + System.Environment.NewLine;
                     string Track = listdepart.Split('|')[3];
                     string TransitLine = listdepart.Split('|')[4];
                     String AlertMsg = "Transit Line " + TransitLine + " on Track " + Track;
                     justTime = justTime.Split(';')[0];//To remove delayed managment times with &
                     justTime = justTime.Split('&')[0];//To remove delayed 
-                    String checkTime = justTime; 
-                    LinearLayout.LayoutParams lprams1 = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+                    LinearLayout.LayoutParams lparams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
 
-                    LinearLayout.LayoutParams lp = new LinearLayout.LayoutParams(20,60,0.0f);
-                    lprams1.Gravity = GravityFlags.Left;
+                    lparams.Gravity = GravityFlags.Left;
 
 
                     LinearLayout linMain = new LinearLayout(this);
                     linMain.Orientation = Orientation.Horizontal;
                     linMain.TextAlignment = Android.Views.TextAlignment.Center;
                     linMain.SetGravity(GravityFlags.CenterVertical);
-                    linMain.LayoutParameters = lprams1;
+                    linMain.LayoutParameters = lparams;
                     linMain.SetBackgroundColor(AlternateColor(i));
                     linMain.SetMinimumHeight(60);
                     linMain.SetPadding(50, 5, 0, 5);
-                    LinearLayout lin5 = new LinearLayout(this);
-                    lin5.CanScrollVertically(1);
-                    lin5.Orientation = Orientation.Vertical;
-                    lin5.SetGravity(GravityFlags.CenterVertical);
-                    lin5.TextAlignment = Android.Views.TextAlignment.Center;
+                    LinearLayout linTime = new LinearLayout(this);
+                    linTime.CanScrollVertically(1);
+                    linTime.Orientation = Orientation.Vertical;
+                    linTime.SetGravity(GravityFlags.CenterVertical);
+                    linTime.TextAlignment = Android.Views.TextAlignment.Center;
 
 
-                    TextView textview1 = new TextView(this);
-                    textview1.LayoutParameters = lprams1;
-                    textview1.Text = justTime;
-                    textview1.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.MatchParent, 1);
-                    textview1.SetTypeface(null, TypefaceStyle.Bold);
-                    textview1.SetTextSize(ComplexUnitType.Sp, 18);
-                    textview1.SetWidth(220);
-                    textview1.SetHeight(220);
-                    textview1.TextAlignment = Android.Views.TextAlignment.Center;
-                    int parentOffset = 32;
+                    TextView txtDepartTime = new TextView(this);
+                    txtDepartTime.LayoutParameters = lparams;
+                    txtDepartTime.Text = justTime;
+                    txtDepartTime.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.MatchParent, 1);
+                    txtDepartTime.SetTypeface(null, TypefaceStyle.Bold);
+                    txtDepartTime.SetTextSize(ComplexUnitType.Sp, 18);
+                    txtDepartTime.SetWidth(220);
+                    txtDepartTime.SetHeight(220);
+                    txtDepartTime.TextAlignment = Android.Views.TextAlignment.Center;
+                    int leftPadding = 32;
 
                     switch (justTime.Length)
                     {
                         case 2:
-                            parentOffset = 54;
+                            leftPadding = 54;
                             break;
                         case 3:
-                            parentOffset = 50;
+                            leftPadding = 50;
                             break;
                         case 4:
-                            parentOffset = 50;
+                            leftPadding = 50;
                             break;
                         case 5:
-                            parentOffset = 36;
+                            leftPadding = 36;
                             break;
                     }
-                    textview1.SetPadding(parentOffset, 75, 2, 0);
+                    txtDepartTime.SetPadding(leftPadding, 75, 2, 0);
 
-                    lin5.AddView(textview1);
+                    linTime.AddView(txtDepartTime);
 
-                    TextView textview2 = new TextView(this);
-                    textview2.LayoutParameters = lprams1;
-                    textview2.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.MatchParent, 1);
-                    textview2.SetTypeface(null, TypefaceStyle.Bold);
-                    textview2.SetTextSize(ComplexUnitType.Sp, 12);
-                    textview2.SetTextColor(Color.ParseColor("#000000"));
-                    textview2.SetHeight(120);
-                    textview2.SetPadding(25, 5, 8, 2);
-                    textview2.Text = AlertMsg;
+                    TextView txtAlertMsg = new TextView(this);
+                    txtAlertMsg.LayoutParameters = lparams;
+                    txtAlertMsg.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.MatchParent, 1);
+                    txtAlertMsg.SetTypeface(null, TypefaceStyle.Bold);
+                    txtAlertMsg.SetTextSize(ComplexUnitType.Sp, 12);
+                    txtAlertMsg.SetTextColor(Color.ParseColor("#000000"));
+                    txtAlertMsg.SetHeight(120);
+                    txtAlertMsg.SetPadding(25, 5, 8, 2);
+                    txtAlertMsg.Text = AlertMsg;
 
 
-                    TextView textview3 = new TextView(this);
-                    textview3.LayoutParameters = lprams1;
-                    textview3.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.MatchParent, 1);
-                    textview3.SetTypeface(null, TypefaceStyle.Bold);
-                    textview3.SetTextSize(ComplexUnitType.Sp, 18);
-                    textview3.SetTextColor(Color.ParseColor("#000000"));
-                    textview3.SetHeight(120);
-                    textview3.SetPadding(25, 5, 8, 2);
+                    TextView txtStatus = new TextView(this);
+                    txtStatus.LayoutParameters = lparams;
+                    txtStatus.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.MatchParent, 1);
+                    txtStatus.SetTypeface(null, TypefaceStyle.Bold);
+                    txtStatus.SetTextSize(ComplexUnitType.Sp, 18);
+                    txtStatus.SetTextColor(Color.ParseColor("#000000"));
+                    txtStatus.SetHeight(120);
+                    txtStatus.SetPadding(25, 5, 8, 2);
 
-                    TextView textview4 = new TextView(this);
-                    textview4.LayoutParameters = lprams1;
-                    textview4.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.MatchParent, 1);
-                    textview4.SetTypeface(null, TypefaceStyle.Bold);
-                    textview4.SetTextSize(ComplexUnitType.Sp, 18);
-                    textview4.SetTextColor(Color.ParseColor("#000000"));
-                    textview4.SetHeight(120);
-                    textview4.SetPadding(25, 5, 8, 2);
-                    textview4.Text = TrainNum;
+                    TextView txtTrainNum = new TextView(this);
+                    txtTrainNum.LayoutParameters = lparams;
+                    txtTrainNum.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.MatchParent, 1);
+                    txtTrainNum.SetTypeface(null, TypefaceStyle.Bold);
+                    txtTrainNum.SetTextSize(ComplexUnitType.Sp, 18);
+                    txtTrainNum.SetTextColor(Color.ParseColor("#000000"));
+                    txtTrainNum.SetHeight(120);
+                    txtTrainNum.SetPadding(25, 5, 8, 2);
+                    txtTrainNum.Text = TrainNum;
 
-                    LinearLayout lin6 = new LinearLayout(this);
-                    lin6.CanScrollVertically(0);
-                    lin6.Orientation = Orientation.Vertical;
-                    lin6.TextAlignment = Android.Views.TextAlignment.Center;
-                    lin6.AddView(textview3);
-                    lin6.AddView(textview4);
-                    lin6.AddView(textview2);
+                    LinearLayout linDetails = new LinearLayout(this);
+                    linDetails.CanScrollVertically(0);
+                    linDetails.Orientation = Orientation.Vertical;
+                    linDetails.TextAlignment = Android.Views.TextAlignment.Center;
+                    linDetails.AddView(txtStatus);
+                    linDetails.AddView(txtTrainNum);
+                    linDetails.AddView(txtAlertMsg);
                     
                     Space space =new Space(this);
                     space.SetMinimumHeight(80);
                     space.SetPadding(0, 5, 0, 5);
                     //Train times have no AM/PM: a train up to 6 hours before now on the 12-hour clock has left
-                    TimeSpan sinceTrain = TimeSpan.ParseExact(currentTime2, "g", CultureInfo.CurrentCulture) - TimeSpan.ParseExact(checkTime, "g", CultureInfo.CurrentCulture);
+                    TimeSpan sinceTrain = TimeSpan.ParseExact(currentTime, "g", CultureInfo.CurrentCulture) - TimeSpan.ParseExact(justTime, "g", CultureInfo.CurrentCulture);
                     if (sinceTrain > TimeSpan.Zero && sinceTrain < TimeSpan.FromHours(6) || sinceTrain < TimeSpan.FromHours(-6))
                     {
-                        textview3.Text = "";
-                        textview1.SetTextColor(Color.ParseColor("#666666"));
-                        textview1.SetBackgroundResource(Resource.Drawable.border);
+                        txtStatus.Text = "";
+                        txtDepartTime.SetTextColor(Color.ParseColor("#666666"));
+                        txtDepartTime.SetBackgroundResource(Resource.Drawable.border);
                     }
                     else
                     {
-                        textview3.Text = endTime;
-                        textview1.SetTextColor(Color.ParseColor("#000000"));
-                        textview1.SetBackgroundResource(Resource.Drawable.border);
+                        txtStatus.Text = departStatus;
+                        txtDepartTime.SetTextColor(Color.ParseColor("#000000"));
+                        txtDepartTime.SetBackgroundResource(Resource.Drawable.border);
                     }
 
 
-                    linMain.AddView(lin5);
-                    linMain.AddView(lin6);
+                    linMain.AddView(linTime);
+                    linMain.AddView(linDetails);
                     EndStationsView.AddView(linMain, i);
                     i++;
                     if (i == 7)
@@ -286,7 +283,7 @@ namespace XNJCommuter.Droid
             }
             catch (Exception ex)
             {
-                Toast.MakeText(this, ex.Message.ToString() + " Time Fetch!", ToastLength.Short).Show();
+                Toast.MakeText(this, ex.Message + " Time Fetch!", ToastLength.Short).Show();
             }
 
         }
