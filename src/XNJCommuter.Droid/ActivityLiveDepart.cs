@@ -42,9 +42,9 @@ namespace XNJCommuter.Droid
 
             this.Title = clsCommute.GetTimeGreeting();
 
-            ActionBar.Tab tabheader = this.ActionBar.NewTab();
-            tabheader.SetText("Live Departure");
-            tabheader.TabSelected += delegate (object sender, ActionBar.TabEventArgs args)
+            ActionBar.Tab tabLiveDepart = this.ActionBar.NewTab();
+            tabLiveDepart.SetText("Live Departure");
+            tabLiveDepart.TabSelected += delegate (object sender, ActionBar.TabEventArgs args)
             {
             };
 
@@ -55,17 +55,17 @@ namespace XNJCommuter.Droid
             {
                 if (tabSchedule.Tag.ToString() == "SCHED")
                 {
-                    Intent StationSelectIntent = new Intent(this, typeof(MainActivity));
-                    StationSelectIntent.PutExtra("StnButton", "StnTo");
-                    StartActivity(StationSelectIntent);
+                    Intent MainIntent = new Intent(this, typeof(MainActivity));
+                    MainIntent.PutExtra("StnButton", "StnTo");
+                    StartActivity(MainIntent);
                 }
             };
 
-            ActionBar.AddTab(tabheader);
+            ActionBar.AddTab(tabLiveDepart);
             ActionBar.AddTab(tabSchedule);
             tabSchedule.SetTag("SCHED");
 
-            ActionBar.SelectTab(tabheader);
+            ActionBar.SelectTab(tabLiveDepart);
             var colorDrawable = new Android.Graphics.Drawables.ColorDrawable(Android.Graphics.Color.Gray);
             ActionBar.SetBackgroundDrawable(colorDrawable);
 
@@ -85,8 +85,8 @@ namespace XNJCommuter.Droid
                 btnLiveDepart.Text = btnLiveDepartLbl;
             }
 
-            TextView imgAbout = FindViewById<TextView>(Resource.Id.txtAbout);
-            imgAbout.Click += (a, c) =>
+            TextView txtAbout = FindViewById<TextView>(Resource.Id.txtAbout);
+            txtAbout.Click += (a, c) =>
             {
                 try
                 {
@@ -123,14 +123,14 @@ namespace XNJCommuter.Droid
                 {
                     if (btnLiveDepart.Text.ToUpper() == "LIVE DEPARTURE STN")
                     {
-                        Toast.MakeText(this, "Select a station first to get live departure timings.".ToString(), ToastLength.Short).Show();
+                        Toast.MakeText(this, "Select a station first to get live departure timings.", ToastLength.Short).Show();
                         return;
 
                     }
 
-                    Intent ScheduleIntent = new Intent(this, typeof(DisplayDepartureActivity));
-                    ScheduleIntent.PutExtra("SourcePage", "LiveDepart");
-                    ScheduleIntent.PutExtra("StnLiveDepartCode", LiveDepartStnCode);
+                    Intent DepartureIntent = new Intent(this, typeof(DisplayDepartureActivity));
+                    DepartureIntent.PutExtra("SourcePage", "LiveDepart");
+                    DepartureIntent.PutExtra("StnLiveDepartCode", LiveDepartStnCode);
 
                     SQLStorage.AzureLiveDepartUserEntity entityAzureUserStation = new SQLStorage.AzureLiveDepartUserEntity();
                     entityAzureUserStation.PartitionKey = ReadSharedPref("AndroidID") + "-" +
@@ -143,7 +143,7 @@ namespace XNJCommuter.Droid
                     }
                     clsDatabase.SaveAzureUserStation_LiveDepart(entityAzureUserStation);
 
-                    StartActivity(ScheduleIntent);
+                    StartActivity(DepartureIntent);
                 }
                 catch
                 {
@@ -152,18 +152,18 @@ namespace XNJCommuter.Droid
             };
 
             //Android Wear
-            var cwd = CheckWearDevice();
+            var offerWearApp = CheckWearDevice();
             if (ReadSharedPref("FirstTimeFlag") == "N")
             {
-                cwd = false;
+                offerWearApp = false;
             }
 
-            if (cwd == true)
+            if (offerWearApp)
             {
                 var view = this.LayoutInflater.Inflate(Resource.Layout.WearDialogLayout, null);
-                var builder = new AlertDialog.Builder(this).Create();
+                var dialog = new AlertDialog.Builder(this).Create();
 
-                builder.SetView(view);
+                dialog.SetView(view);
                 view.FindViewById<TextView>(Resource.Id.textView1).Text = "Seems you might be using an Android Wear Smartwatch. If so, get the excellent NJ Commuter Wear App for your stylish Android Smartwatch!.";
                 view.FindViewById<ImageView>(Resource.Id.ivImage).SetImageResource(Resource.Drawable.androidwearicon);
                 view.FindViewById<Button>(Resource.Id.btnDownload).Click += (a, c) =>
@@ -175,15 +175,15 @@ namespace XNJCommuter.Droid
                         Android.App.Application.Context.StartActivity(i);
                     }
                 };
-                builder.SetMessage("Get first dibs on the Wear 2.0 NJCommuter app!");
-                builder.Show();
+                dialog.SetMessage("Get first dibs on the Wear 2.0 NJCommuter app!");
+                dialog.Show();
             }
             else
             {
                 var view = this.LayoutInflater.Inflate(Resource.Layout.WearDialogLayout, null);
-                var builder = new AlertDialog.Builder(this).Create();
+                var dialog = new AlertDialog.Builder(this).Create();
 
-                builder.SetView(view);
+                dialog.SetView(view);
                 view.FindViewById<TextView>(Resource.Id.textView1).Text = "Seems you might be using an Android Wear Smartwatch. If so, get the excellent NJ Commuter Wear App for your stylish Android Smartwatch!.";
                 view.FindViewById<ImageView>(Resource.Id.ivImage).SetImageResource(Resource.Drawable.androidwearicon);
                 view.FindViewById<Button>(Resource.Id.btnDownload).Click += (a, c) =>
@@ -194,7 +194,7 @@ namespace XNJCommuter.Droid
                         i.AddFlags(ActivityFlags.NewTask);
                     }
                 };
-                builder.SetMessage("Get first dibs on the Wear 2.0 NJCommuter app!");
+                dialog.SetMessage("Get first dibs on the Wear 2.0 NJCommuter app!");
             }
             SaveSharedPref("FirstTimeFlag", "N");
 
@@ -210,7 +210,6 @@ namespace XNJCommuter.Droid
         {
             try
             {
-                var context = Android.App.Application.Context;
                 ISharedPreferences MyPrefs = Android.App.Application.Context.GetSharedPreferences(this.Application.PackageName, FileCreationMode.Private);
                 return MyPrefs.GetString(pref_key, string.Empty);
             }
@@ -222,7 +221,6 @@ namespace XNJCommuter.Droid
 
         private void SaveSharedPref(string pref_key, string pref_value)
         {
-            var context = Android.App.Application.Context;
             ISharedPreferences MyPrefs = Android.App.Application.Context.GetSharedPreferences(this.Application.PackageName, FileCreationMode.Private);
             ISharedPreferencesEditor editor = MyPrefs.Edit();
             editor.PutString(pref_key, pref_value);

@@ -42,7 +42,7 @@ namespace XNJCommuter.Droid
                 if (tabLiveDepart.Tag.ToString() == "LIVE")
                 {
                     Intent LiveDepartIntent = new Intent(this, typeof(LiveDepartActivity));
-                    LiveDepartIntent.PutExtra("fromPage", "MAINPAGE".ToString());
+                    LiveDepartIntent.PutExtra("fromPage", "MAINPAGE");
                     LiveDepartIntent.PutExtra("StnName", "");
                     StartActivity(LiveDepartIntent);
                 }
@@ -127,7 +127,7 @@ namespace XNJCommuter.Droid
                 {
                     if (btnFrom.Text.ToUpper() == "SELECT ORIGIN STN" | btnTo.Text.ToUpper() == "SELECT DEST. STN") 
                     {
-                        Toast.MakeText(this, "Select an origin and destination station first to get schedules".ToString(), ToastLength.Short).Show();
+                        Toast.MakeText(this, "Select an origin and destination station first to get schedules", ToastLength.Short).Show();
                         return;
 
                     }
@@ -190,7 +190,6 @@ namespace XNJCommuter.Droid
         {
             try
             {
-                var context = Android.App.Application.Context;
                 ISharedPreferences MyPrefs = Android.App.Application.Context.GetSharedPreferences(this.Application.PackageName, FileCreationMode.Private);
                 return MyPrefs.GetString(pref_key, string.Empty);
             }
