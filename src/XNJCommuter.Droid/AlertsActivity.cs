@@ -38,11 +38,11 @@ namespace XNJCommuter.Droid
 
 				Alert2LineItem = await clsSchedule.GetAlertRSS('Y');
 
-					CustomAlertsAdapter CustomAlertAdapterList = new CustomAlertsAdapter(this, 
-						Resource.Layout.AlertsAdapterActivity, Alert2LineItem);
+				CustomAlertsAdapter alertsAdapter = new CustomAlertsAdapter(this, 
+					Resource.Layout.AlertsAdapterActivity, Alert2LineItem);
 
 
-				ListAlerts.Adapter = CustomAlertAdapterList;
+				ListAlerts.Adapter = alertsAdapter;
 			}
 			catch(Exception e)
 			{

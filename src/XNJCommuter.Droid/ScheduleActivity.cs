@@ -49,7 +49,6 @@ namespace XNJCommuter.Droid
                     if (SourcePage == "LiveDepart")
                     {
                         var stnLive = Intent.GetStringExtra("StnLiveDepartCode");
-                        var liveStation = Intent.GetStringExtra("StnLiveDepart");
 
                         var clsSchedule = new ClassSchedule() ;
                         string url = clsSchedule.getLiveDepartureURI(stnLive);

@@ -22,7 +22,7 @@ namespace XNJCommuter.Droid
             SetContentView(Resource.Layout.alphaSelector);
             List<string> stnList = new List<string>();
             var listView = FindViewById<ListView>(Resource.Id.lstStations);
-            listView.ItemClick += new System.EventHandler<AdapterView.ItemClickEventArgs>(listView_ItemClick);
+            listView.ItemClick += listView_ItemClick;
 
             string jsonFileName = await clsStation.GetStationListFileName();
             StreamReader sr = new StreamReader(Assets.Open(jsonFileName));
@@ -31,8 +31,8 @@ namespace XNJCommuter.Droid
             listStation = (listStation == null) ? await clsStation.populateStationList(jsonNJT) : listStation;
             foreach (StationList station in listStation.data)
             {
-                var refResult = station.name.ToString().Split('|')[1];
-                stnList.Add(refResult);
+                var stationName = station.name.Split('|')[1];
+                stnList.Add(stationName);
             }
 
             ListAdapter = new ArrayAdapter<String>(this, Android.Resource.Layout.SimpleListItem1, stnList);
@@ -55,7 +55,7 @@ namespace XNJCommuter.Droid
                     string StationNameCode = clsStation.ParseStationName("livedepartcode", selectedStation.ToString(), listStation);
 
                     new_intent = new Android.Content.Intent(this, typeof(LiveDepartActivity));
-                    new_intent.PutExtra("fromPage", "NAVIGATIONPAGE".ToString());
+                    new_intent.PutExtra("fromPage", "NAVIGATIONPAGE");
                     new_intent.PutExtra("StnName", selectedStation.ToString());
                     new_intent.PutExtra("StnNameCode", StationNameCode);
                 }

@@ -31,7 +31,7 @@ namespace XNJCommuter.Droid
 
 			catch(Exception e)
 			{
-				return "Error : " + e.Message.ToString();
+				return "Error : " + e.Message;
 
 			}
 
