@@ -122,15 +122,10 @@ namespace XNJCommuter
 
 		public async Task<List<Alert2Line>> GetAlertRSS(char filterServiceOnly = 'N')
 		{
-			List<String> AlertLineInScope = new List<String>();
 			List<Alert2Line> AlertList = new List<Alert2Line>();
-			List<Alert2Line> AlertList1 = new List<Alert2Line>();
 
 			try
 			{
-
-				AlertsFeedItem item = new AlertsFeedItem();
-				Alert2Line alertItem = new Alert2Line();
 
 				var datasource = WebRequest.Create(await getAlertsURI("")).GetResponse().GetResponseStream();
 
@@ -148,8 +143,8 @@ namespace XNJCommuter
 				for (int i = 0; i < itemlist.Count; i++)
 				{
 
-					item = new AlertsFeedItem();
-					alertItem = new Alert2Line();
+					var item = new AlertsFeedItem();
+					var alertItem = new Alert2Line();
 
 					if (itemlist[i].SelectSingleNode("title") != null)
 					{
@@ -179,7 +174,6 @@ namespace XNJCommuter
 							alertItem.Title = item.Title;
 							alertItem.Description = item.Description;
 							AlertList.Add(alertItem);
-							alertItem = null;
 						}
 					}
 				}

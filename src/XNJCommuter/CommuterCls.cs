@@ -54,23 +54,23 @@ namespace XNJCommuter
 
 		public string ParseStationName(string ParseField, string StationName, StnListResponse listStation)
 		{
-			String station_Name1 = "";
+			String fieldValue = "";
 			try {
 				foreach (StationList entry in listStation.data) {
-					String station_Name = entry.name.ToString().Split ('|') [1];
+					String station_Name = entry.name.Split ('|') [1];
 
 					if (ParseField == "name") {
-						station_Name1 = entry.name.ToString().Split ('|') [1];
+						fieldValue = entry.name.Split ('|') [1];
 					}
 					if (ParseField == "livedepartcode") {
-						station_Name1 = entry.name.ToString().Split ('|') [0];
+						fieldValue = entry.name.Split ('|') [0];
 					}
 					if (ParseField == "stationcode") {
-						station_Name1 = entry.name.ToString().Split ('|') [3];
+						fieldValue = entry.name.Split ('|') [3];
 					}
 
 					if (station_Name == StationName) {
-						return station_Name1;
+						return fieldValue;
 					}
 				}
 				return "";
@@ -160,24 +160,24 @@ namespace XNJCommuter
 			try
 			{
 				List<String> listDepartTimes = new List<String>();
-				DepartEndStations DirectionStn1 = new DepartEndStations();
+				DepartEndStations departEntry = new DepartEndStations();
 				
 				foreach (DepartureTiming entry in DepartureTimeList.data) {
 					
-					DirectionStn1.Title = entry.Station.ToString().Split('&')[0];
-					DirectionStn1.Description = entry.Station.ToString();
-					DirectionStn1.DepartTime = entry.DepartTime.ToString();
-					DirectionStn1.DepartStatus = entry.Status.ToString();
-					DirectionStn1.DepartTrack = entry.Track.ToString();
-					DirectionStn1.DepartTrainNo = entry.TrainNo.ToString();
-					DirectionStn1.DepartTransitLine = entry.TransitLine.ToString();
+					departEntry.Title = entry.Station.ToString().Split('&')[0];
+					departEntry.Description = entry.Station.ToString();
+					departEntry.DepartTime = entry.DepartTime.ToString();
+					departEntry.DepartStatus = entry.Status.ToString();
+					departEntry.DepartTrack = entry.Track.ToString();
+					departEntry.DepartTrainNo = entry.TrainNo.ToString();
+					departEntry.DepartTransitLine = entry.TransitLine.ToString();
 
 					if (DirectionStn == "") {
-						listDepartTimes.Add(DirectionStn1.Title);
+						listDepartTimes.Add(departEntry.Title);
 					}
-					else if(DirectionStn != "" && DirectionStn == DirectionStn1.Title) {
-						listDepartTimes.Add(DirectionStn1.DepartTime + "|" + DirectionStn1.DepartStatus + "|" + DirectionStn1.DepartTrainNo + "|" +
-							DirectionStn1.DepartTrack + "|" + DirectionStn1.DepartTransitLine);
+					else if(DirectionStn != "" && DirectionStn == departEntry.Title) {
+						listDepartTimes.Add(departEntry.DepartTime + "|" + departEntry.DepartStatus + "|" + departEntry.DepartTrainNo + "|" +
+							departEntry.DepartTrack + "|" + departEntry.DepartTransitLine);
 					}
 				}
 
@@ -187,7 +187,6 @@ namespace XNJCommuter
 
 			catch  
 			{
-				;
 				
 			}
 

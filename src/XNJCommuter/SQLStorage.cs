@@ -56,7 +56,6 @@ namespace XNJCommuter
 			}
 			catch (Exception e)
 			{
-				(e.Message).ToString();
 				return CommuterSQLiteDB;
 			}
 
@@ -132,26 +131,26 @@ namespace XNJCommuter
 			{
 					
 				var CommuterSQLiteDB = CreateDBConnection();
-				string selstringVal = "";
+				string columnName = "";
 				if (stnToFrom == "ORIGIN")
 				{
-					selstringVal = "stationFromName";
+					columnName = "stationFromName";
 				}
 					
 				else if (stnToFrom == "DEST")
 				{
-					selstringVal = "stationToName";
+					columnName = "stationToName";
 				}	
 				else if (stnToFrom == "LIVEDEPART")
 				{
-					selstringVal = "stationLiveDepartName";
+					columnName = "stationLiveDepartName";
 				}
 				else if (stnToFrom == "LIVEDEPARTCODE")
 				{
-					selstringVal = "stationLiveDepartCode";
+					columnName = "stationLiveDepartCode";
 				}
 
-				var selectSQLStmt = "SELECT " + selstringVal + " from stnSetting where settingDesc = 'StationToFromNames'";
+				var selectSQLStmt = "SELECT " + columnName + " from stnSetting where settingDesc = 'StationToFromNames'";
 
 				ICursor cursor = CommuterSQLiteDB.RawQuery(selectSQLStmt, null);
 				if (cursor.MoveToFirst())
@@ -230,9 +229,9 @@ namespace XNJCommuter
 		{
 			public string stnJSON { get; set; }
 
-			public AzureLiveDepartTableEntity(int id, string name)
+			public AzureLiveDepartTableEntity(int id, string stnJSON)
 			{
-				this.stnJSON = name;
+				this.stnJSON = stnJSON;
 				this.PartitionKey = id.ToString(); //sets Patition Key for the table entity
 			}
 
@@ -273,7 +272,7 @@ namespace XNJCommuter
 
 			catch (Exception e)
 			{
-				Console.WriteLine((e.Message).ToString());
+				Console.WriteLine(e.Message);
 				return null;
 
 			}
@@ -296,13 +295,13 @@ namespace XNJCommuter
 					System.Text.ASCIIEncoding.ASCII.GetBytes (
 						usrName + ":" + pwd));
 
-				var trgtURI = string.Format ("Basic {0}", svcCredentials);
+				var authHeader = string.Format ("Basic {0}", svcCredentials);
 
 				System.Net.WebRequest request = System.Net.WebRequest.Create ("https://commuter-webjobs.example/api/triggeredwebjobs/" + job + "/run");
 				request.Method = "POST";
 				request.ContentLength = 0;
 
-				request.Headers ["Authorization"] = trgtURI;
+				request.Headers ["Authorization"] = authHeader;
 
 				System.Net.WebResponse response = request.GetResponse ();
 
@@ -316,7 +315,7 @@ namespace XNJCommuter
 			}
 			catch (Exception e)
 			{
-				Console.WriteLine((e.Message).ToString());
+				Console.WriteLine(e.Message);
 
 			}
 			return null;
@@ -371,7 +370,7 @@ namespace XNJCommuter
 			}
 			catch (Exception e)
 			{
-				Console.WriteLine((e.Message).ToString());
+				Console.WriteLine(e.Message);
 
 			}
 		}
